@@ -921,9 +921,9 @@ public class TextManager : SingletonMonoBehaviour<TextManager> {
 	/// </summary>
 	public int GetLang(){
 		int lang = -1;
-		if(SingletonMonoBehaviour<TSaveDataManager>.instance.data.lang != -1)
+		if(SingletonMonoBehaviour<TSaveDataManager>.Instance.data.lang != -1)
 		{
-			lang = SingletonMonoBehaviour<TSaveDataManager>.instance.data.lang;
+			lang = SingletonMonoBehaviour<TSaveDataManager>.Instance.data.lang;
 		}
 		else
 		{
