@@ -33,7 +33,6 @@ public class ModalScene : MonoBehaviour {
 		// ObserveEveryValueChanged polls each frame and emits the starting value, so the IDLE text
 		// shows at once. Publish shares one poll among the four subscribers.
 		var preState = this.ObserveEveryValueChanged(x => currentState).Publish ();
-		preState.Connect ();
 
 		preState.Where (x => x == STATE.CONNECT)
 			.Subscribe (x => {
@@ -59,6 +58,7 @@ public class ModalScene : MonoBehaviour {
 				text.text = "登録に失敗しました";
 				submitButton.gameObject.SetActive(true);
 			}).AddTo (gameObject);
+		preState.Connect ();
 		
 		// Only one click is handled. LoadScene uses single mode, which replaces the open scenes
 		// with MainMenu.

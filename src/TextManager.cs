@@ -193,7 +193,7 @@ public class TextManager : SingletonMonoBehaviour<TextManager> {
 				ret = t._en_info;
 				break;
 			case (int)SystemLanguage.German:
-				ret = t._ru_info;
+				ret = t._de_info;
 				break;
 			case (int)SystemLanguage.French:
 				ret = t._fr_info;
@@ -202,10 +202,10 @@ public class TextManager : SingletonMonoBehaviour<TextManager> {
 				ret = t._th_info;
 				break;
 			case (int)SystemLanguage.ChineseSimplified:
-				ret = t._zh_cn;
+				ret = t._zh_cn_info;
 				break;
 			case (int)SystemLanguage.ChineseTraditional:
-				ret = t._zh_tw;
+				ret = t._zh_tw_info;
 				break;
 			default:
 				switch(lang)

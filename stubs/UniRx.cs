@@ -43,15 +43,15 @@ namespace UniRx
 		}
 
 		/// <summary>
-		/// Reads the value on the first frame after it is subscribed and emits it, then emits on each frame
-		/// where it changed; done once the source, an engine object, is destroyed.
+		/// Reads the value as it is subscribed and emits it, then emits on each frame where it changed;
+		/// done once the source, an engine object, is destroyed.
 		/// </summary>
 		public static IObservable<TProperty> ObserveEveryValueChanged<TSource, TProperty>(this TSource source, Func<TSource, TProperty> propertySelector) where TSource : class
 		{
 			return Rx.Create<TProperty>(observer => {
 				bool first = true;
 				TProperty last = default(TProperty);
-				return Subscribe(Engine.everyFrame, frame => {
+				Action<int> poll = frame => {
 					if (source is UnityEngine.Object engineObject && engineObject == null)
 					{
 						observer.OnCompleted();
@@ -64,7 +64,9 @@ namespace UniRx
 						last = value;
 						observer.OnNext(value);
 					}
-				});
+				};
+				poll(Engine.frameCount);
+				return Subscribe(Engine.everyFrame, poll);
 			});
 		}
 

@@ -91,6 +91,14 @@ public class TextTests
 		var text = TestScene.Text("en_US.UTF-8");
 		Assert.Equal("Bamboo Sword", text.GetItemTitleText(1));
 		Assert.Equal("Fast, but it needs technique.", text.GetItemInfoText(1));
+		var save = SingletonMonoBehaviour<TSaveDataManager>.Instance.data;
+		save.lang = (int)SystemLanguage.German;
+		Assert.Equal("Schnell, erfordert aber Technik.", text.GetItemInfoText(1));
+		save.lang = (int)SystemLanguage.ChineseSimplified;
+		Assert.Equal("出手快，但需要技巧", text.GetItemInfoText(1));
+		save.lang = (int)SystemLanguage.ChineseTraditional;
+		Assert.Equal("適合高手的重擊", text.GetItemInfoText(3));
+		save.lang = -1;
 		Assert.Equal("Wooden Sword", text.GetWeaponName(0));
 		Assert.Equal("Wooden Sword has been delivered!", text.GetDeliverComplateText(0));
 		var weapon = SingletonMonoBehaviour<WeaponListManager>.Instance.weaponList[1];
