@@ -123,13 +123,13 @@ public class WeaponEquipmentManager : MonoBehaviour {
 		
 		// itemID is used directly as the index, so weaponList must be longer than the largest item
 		// ID.
-		GameObject newWeaponObj = (GameObject)GameObject.Instantiate(SingletonMonoBehaviour<WeaponListManager>.Instance.weaponList[itemID]);
+		GameObject newWeaponObj = GameObject.Instantiate(SingletonMonoBehaviour<WeaponListManager>.Instance.weaponList[itemID]);
 		
 		var vcm = newWeaponObj.GetComponentInChildren<vCollectableMelee>();
 		if(debugAllWeapon)
 		{
-			var cameSetting = vcm.GetComponent<vCollectableMeleeAutoNameSetting>();
-			cameSetting.isKeyItem = true;
+			var autoNameSetting = vcm.GetComponent<vCollectableMeleeAutoNameSetting>();
+			autoNameSetting.isKeyItem = true;
 		}
 
 		var meleeMgr = SingletonMonoBehaviour<ObjectManager>.Instance.player.GetComponentInChildren<vMeleeManager>();
