@@ -315,10 +315,8 @@ public class TextManager : SingletonMonoBehaviour<TextManager> {
 	}
 
 	public string GetWeaponText (vCollectableMelee vcm, vMeleeWeapon weapon){
-		string ret;
 		// The label and the damage value are joined with no separator between them.
-		ret = vcm.message + ":" + this.GetText(1) +  weapon.damage.value;
-		return ret;
+		return vcm.message + ":" + this.GetText(1) +  weapon.damage.value;
 	}
 
 	public string GetHagText(){
